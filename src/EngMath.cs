@@ -1804,7 +1804,7 @@ namespace Agilent.TMFramework
 			}
 			else if (real2 < -NEAR_MAX_REAL)
 			{
-				if (real1 > real2 + NEAR_MAX_REAL)
+				if (real1 > real2 + Double.MaxValue)
 				{
 					return Double.MaxValue;
 				}
