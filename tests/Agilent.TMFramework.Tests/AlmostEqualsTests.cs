@@ -67,5 +67,16 @@ namespace Agilent.TMFramework.Tests
             Assert.Throws<ArgumentNullException>("spectrum1", () => EngMath.AlmostEquals(null, spectrum));
             Assert.Throws<ArgumentNullException>("spectrum2", () => EngMath.AlmostEquals(spectrum, null, 0, 0));
         }
+
+        [Fact]
+        public void IncompatibleWaveformsAndSpectraThrow()
+        {
+            Exception ex = Assert.Throws<ArgumentException>(() => EngMath.AlmostEquals(
+                new Waveform(new double[] { 1, 2 }, 0, 0.1), new Waveform(new double[] { 1, 2, 3 }, 0, 0.1)));
+            Assert.Equal(Res.GetString("ArgEx_WaveformsNotCompatible"), ex.Message);
+            ex = Assert.Throws<ArgumentException>(() => EngMath.AlmostEquals(
+                new Spectrum(new Complex[2], 0, 10), new Spectrum(new Complex[2], 0, 20)));
+            Assert.Equal(Res.GetString("ArgEx_SpectrumsNotCompatible"), ex.Message);
+        }
     }
 }

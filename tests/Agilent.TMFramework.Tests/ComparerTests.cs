@@ -11,6 +11,8 @@ namespace Agilent.TMFramework.Tests
         private static readonly Complex s_c = new Complex(-2, 0);
         private static readonly Complex s_d = new Complex(0.5, -0.5);
         private static readonly Complex s_e = new Complex(2, 0);
+        private static readonly IComparer[] s_comparers =
+            { MagnitudeComparer.Default, PhaseComparer.Default, ImaginaryComparer.Default };
 
         private static Complex[] Sorted(IComparer comparer)
         {
@@ -40,11 +42,23 @@ namespace Agilent.TMFramework.Tests
         [Fact]
         public void NullsSortFirst()
         {
-            foreach (IComparer comparer in new IComparer[] { MagnitudeComparer.Default, PhaseComparer.Default, ImaginaryComparer.Default })
+            foreach (IComparer comparer in s_comparers)
             {
                 object[] values = { s_e, null, s_a, null };
                 Array.Sort(values, comparer);
                 Assert.Equal(new object[] { null, null, s_a, s_e }, values);
+            }
+        }
+
+        [Fact]
+        public void ArgumentsThatAreNotComplexThrow()
+        {
+            foreach (IComparer comparer in s_comparers)
+            {
+                Exception ex = Assert.Throws<ArgumentException>("x", () => comparer.Compare(1.0, s_a));
+                Assert.StartsWith(Res.GetString("Arg_ArgNotComplex"), ex.Message);
+                ex = Assert.Throws<ArgumentException>("y", () => comparer.Compare(s_a, "1"));
+                Assert.StartsWith(Res.GetString("Arg_ArgNotComplex"), ex.Message);
             }
         }
     }

@@ -36,6 +36,13 @@ namespace Agilent.TMFramework.Tests
         }
 
         [Fact]
+        public void ZeroSignificantDigitsThrows()
+        {
+            Exception ex = Assert.Throws<FormatException>(() => string.Format(EngineeringFormatter.Default, "{0:S0}", 1.0));
+            Assert.Equal(Res.GetString("EngFrmtFormat_SigDigitsOutOfRange"), ex.Message);
+        }
+
+        [Fact]
         public void NullArgumentThrows()
         {
             Assert.Throws<ArgumentNullException>("arg", () => string.Format(EngineeringFormatter.Default, "{0:M}", (object)null));

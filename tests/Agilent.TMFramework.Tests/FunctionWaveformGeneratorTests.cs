@@ -38,5 +38,32 @@ namespace Agilent.TMFramework.Tests
             Assert.Equal(generator.GenerateYData(), waveform.GetYData());
             Assert.True(waveform.IsCompatible(new Waveform(new double[9], 0, 0.125)));
         }
+
+        [Fact]
+        public void InvalidSettingsThrowWithTheirResourceMessages()
+        {
+            FunctionWaveformGenerator generator = new FunctionWaveformGenerator();
+            Exception ex = Assert.Throws<ArgumentOutOfRangeException>(() => generator.Frequency = 0);
+            Assert.Contains(Res.GetString("ArgEx_FrequencyInvalid"), ex.Message);
+            ex = Assert.Throws<ArgumentOutOfRangeException>(() => generator.NumberOfPoints = 0);
+            Assert.Contains(Res.GetString("ArgEx_NumberOfPointsInvalid"), ex.Message);
+            ex = Assert.Throws<ArgumentOutOfRangeException>(() => generator.NumberOfPoints = 1000001);
+            Assert.Contains(Res.GetString("ArgEx_NumberOfPointsInvalid"), ex.Message);
+
+            generator.StopTime = generator.StartTime;
+            ex = Assert.Throws<InvalidOperationException>(() => generator.GenerateYData());
+            Assert.Equal(Res.GetString("ArgEx_TimeSpanNegative"), ex.Message);
+        }
+
+        [Fact]
+        public void AliasingThrowsUnlessExceptionOnAliasingIsOff()
+        {
+            FunctionWaveformGenerator generator = new FunctionWaveformGenerator(FunctionType.Sine, 5, 0, 2, 0.5, 9, 0, 1);
+            Exception ex = Assert.Throws<InvalidOperationException>(() => generator.GenerateWaveform());
+            Assert.Equal(Res.GetString("ArgEx_Aliasing"), ex.Message);
+
+            generator.ExceptionOnAliasing = false;
+            Assert.Equal(9, generator.GenerateWaveform().Length);
+        }
     }
 }
