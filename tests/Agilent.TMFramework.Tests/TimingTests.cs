@@ -1,0 +1,26 @@
+using System;
+using Xunit;
+
+namespace Agilent.TMFramework.Tests
+{
+    public class TimingTests
+    {
+        [Fact]
+        public void DelayLastsAtLeastTheGivenTime()
+        {
+            long start = Timing.CounterValue;
+            Timing.Delay(150000);
+            long stop = Timing.CounterValue;
+            Assert.True(Timing.CalculateElapsedSeconds(start, stop) >= 0.15);
+        }
+
+        [Fact]
+        public void NegativeSpansThrowWithTheirResourceMessages()
+        {
+            Exception ex = Assert.Throws<ArgumentOutOfRangeException>(() => Timing.CalculateElapsedSeconds(10, 5));
+            Assert.Contains(Res.GetString("TmgUtil_StopCountLessThanStartCount"), ex.Message);
+            ex = Assert.Throws<ArgumentOutOfRangeException>(() => Timing.Delay(-1));
+            Assert.Contains(Res.GetString("TmgUtil_MicroSecsLessThanZero"), ex.Message);
+        }
+    }
+}
