@@ -27,7 +27,7 @@ namespace Agilent.TMFramework.Tests
             Assert.False(EngMath.AlmostEquals(float.NaN, float.NaN));
             Assert.False(EngMath.AlmostEquals(1.0f, float.NegativeInfinity));
             Assert.False(EngMath.AlmostEquals(new Complex(1, double.NaN), new Complex(1, double.NaN)));
-            Assert.False(EngMath.AlmostEquals(new Complex(double.PositiveInfinity, 0), new Complex(1, 0)));
+            Assert.False(EngMath.AlmostEquals(new Complex(0, double.PositiveInfinity), new Complex(0, double.PositiveInfinity)));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using Xunit;
 
 namespace Agilent.TMFramework.Tests
@@ -8,10 +9,12 @@ namespace Agilent.TMFramework.Tests
         [Fact]
         public void DelayLastsAtLeastTheGivenTime()
         {
+            Stopwatch stopwatch = Stopwatch.StartNew();
             long start = Timing.CounterValue;
             Timing.Delay(150000);
             long stop = Timing.CounterValue;
             Assert.True(Timing.CalculateElapsedSeconds(start, stop) >= 0.15);
+            Assert.True(stopwatch.Elapsed.TotalSeconds >= 0.15);
         }
 
         [Fact]
