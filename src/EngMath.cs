@@ -655,6 +655,10 @@ namespace Agilent.TMFramework
 		/// <returns>A Complex equal to asin(c).</returns>
 		public static Complex Asin(Complex c)
 		{
+			if (c.Real < 0.0)
+			{
+				return -Asin(-c);
+			}
 			double realTemp = 1.0 - (c.Real*c.Real - c.Imaginary*c.Imaginary);
 			double imagTemp = 0.0 - 2.0*c.Real*c.Imaginary;
     
@@ -1190,6 +1194,10 @@ namespace Agilent.TMFramework
 		///     asinh(d) = sinh^(-1)(d) = ln(x + sqrt(x^2+1))</returns>
 		public static double Asinh(double d)
 		{
+			if (d < 0.0)
+			{
+				return -Asinh(-d);
+			}
 			return Math.Log(d+Math.Sqrt(1+d*d));
 		}
 
@@ -1203,6 +1211,10 @@ namespace Agilent.TMFramework
 		///     asinh(c) = sinh^(-1)(c) = ln(x + sqrt(x^2+1))</returns>
 		public static Complex Asinh(Complex c)
 		{
+			if (c.Real < 0.0)
+			{
+				return -Asinh(-c);
+			}
 			return Log(c+Sqrt((Complex)1.0+c*c));
 		}
 

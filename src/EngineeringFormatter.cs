@@ -136,7 +136,8 @@ namespace Agilent.TMFramework
 			string sciNum = string.Format(formatFormat, number);
 
 			// Extract the exponent character and sign from the string
-			string exp = sciNum.Substring(sciNum.Length-5, 2);
+			int indexOfExponent = sciNum.LastIndexOf(eChar);
+			string exp = sciNum.Substring(indexOfExponent, sciNum.Length-indexOfExponent-3);
 			double roundedNum = number;
 			try
 			{
@@ -182,7 +183,7 @@ namespace Agilent.TMFramework
 			// in order to just modify the exponent portion and keep the mantissa
 			// the way it is as a string, set up a StringBuilder that contains this
 			// mantissa without the E-000
-			StringBuilder localString = new StringBuilder(sciNum.Substring(0, sciNum.Length-5));
+			StringBuilder localString = new StringBuilder(sciNum.Substring(0, indexOfExponent));
 			NumberFormatInfo numberFormat = NumberFormatInfo.CurrentInfo;
 			string decimalSeparator = numberFormat.NumberDecimalSeparator;
 			int indexOfDecimalSeparator = sciNum.IndexOf(decimalSeparator);

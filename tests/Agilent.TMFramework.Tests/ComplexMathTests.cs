@@ -27,6 +27,8 @@ namespace Agilent.TMFramework.Tests
             AssertComplex(0.5, 0.3, EngMath.Atanh(EngMath.Tanh(z)));
             AssertComplex(0.5, 0.3, EngMath.Acoth(EngMath.Coth(z)));
             AssertComplex(0.5, 0.3, EngMath.Log(EngMath.Exp(z)));
+            AssertComplex(-Math.PI / 2, Math.Acosh(1e7), EngMath.Asin(new Complex(-1e7)));
+            AssertComplex(-Math.Asinh(1e7), 0, EngMath.Asinh(new Complex(-1e7)));
             AssertComplex(0.6, 0.8, EngMath.Sign(new Complex(3, 4)));
             AssertComplex(2, -1, EngMath.Ceiling(new Complex(1.5, -1.5)));
             AssertComplex(1, -2, EngMath.Floor(new Complex(1.5, -1.5)));
@@ -41,6 +43,7 @@ namespace Agilent.TMFramework.Tests
             Assert.Equal(Math.PI / 2, EngMath.Acot(0.0), 9);
             Assert.Equal(Math.Cosh(1) / Math.Sinh(1), EngMath.Coth(1.0), 9);
             Assert.Equal(Math.Log(1 + Math.Sqrt(2)), EngMath.Asinh(1.0), 9);
+            Assert.Equal(-Math.Asinh(1e7), EngMath.Asinh(-1e7), 9);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Xunit;
 
 namespace Agilent.TMFramework.Tests
@@ -27,6 +28,21 @@ namespace Agilent.TMFramework.Tests
         public void FormatsAsTheDocumentationTableSays(string format, double value, string expected)
         {
             Assert.Equal(expected, string.Format(EngineeringFormatter.Default, format, value));
+        }
+
+        [Fact]
+        public void FormatsInACultureWhoseSignsHaveMoreThanOneCharacter()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("he-IL");
+                Assert.Equal("500 milli 23.5E3", string.Format(EngineeringFormatter.Default, "{0:S2} {1:Mt3}", 0.5, 23456.5));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
