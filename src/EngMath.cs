@@ -514,16 +514,16 @@ namespace Agilent.TMFramework
 
 			if (magnitude == 0.0)
 			{
-				imaginary = double.NaN;
 				real = double.NaN;
+				imaginary = double.NaN;
 			}
 			else
 			{
-				imaginary = Math.Log10(magnitude);
-				real = Phase(c)*Math.Log10(Math.E);
+				real = Math.Log10(magnitude);
+				imaginary = Phase(c)*Math.Log10(Math.E);
 			}
 
-			return new Complex(imaginary, real);
+			return new Complex(real, imaginary);
 }
 
 		/// <summary>
