@@ -31,12 +31,12 @@ namespace Agilent.TMFramework
 		/// <summary>
 		/// PI is the circumference of a circle divided by its diameter.
 		/// </summary>
-		public static readonly double PI = 3.14159265358979323846;
+		public static readonly double PI = Math.PI;
 
 		/// <summary>
 		/// E is the natural base of logarithms.
 		/// </summary>
-		public static readonly double E = 2.718281828459045;
+		public static readonly double E = Math.E;
 
 		#endregion
 
