@@ -1215,7 +1215,7 @@ namespace Agilent.TMFramework
 			{
 				return -Asinh(-c);
 			}
-			return Log(c+Sqrt((Complex)1.0+c*c));
+			return Log(c+Sqrt(1.0+c*c));
 		}
 
 		/// <summary>
@@ -1228,7 +1228,7 @@ namespace Agilent.TMFramework
 		///     acosh(d) = cosh^(-1)(d) = ln(x + sqrt(x^2-1))</returns>
 		public static Complex Acosh(double d)
 		{
-			Complex temp = (Complex)0.0;
+			Complex temp = 0.0;
 			double temp2 = d*d - 1.0;
 			double temp3 = 0.0;
 			if (temp2 >= 0.0)
@@ -1237,7 +1237,7 @@ namespace Agilent.TMFramework
 			}
 			if (temp2 >= 0.0 && temp3 >=0.0)
 			{
-				temp = (Complex)(double)Math.Log(temp3);
+				temp = Math.Log(temp3);
 			}
 			else
 			{
@@ -1259,7 +1259,7 @@ namespace Agilent.TMFramework
 		///     acosh(c) = cosh^(-1)(c) = ln(x + sqrt(x^2-1))</returns>
 		public static Complex Acosh(Complex c)
 		{
-			return Log(c+Sqrt(c*c-(Complex)1.0));
+			return Log(c+Sqrt(c*c-1.0));
 		}
 
 		/// <summary>
@@ -1276,7 +1276,7 @@ namespace Agilent.TMFramework
 			double temp2 = (1.0+d)/(1.0-d);
 			if (temp2 >= 0.0)
 			{
-				temp = (Complex)(double)(0.5*Math.Log(temp2));
+				temp = 0.5*Math.Log(temp2);
 			}
 			else
 			{
@@ -1296,7 +1296,7 @@ namespace Agilent.TMFramework
 		///     atanh(c) = tanh^(-1)(c) = 0.5 ln((1 + x)/(1 - x))</returns>
 		public static Complex Atanh(Complex c)
 		{
-			return (Complex)0.5*Log(((Complex)1.0+c)/((Complex)1.0-c));
+			return 0.5*Log((1.0+c)/(1.0-c));
 		}
 
 		/// <summary>
@@ -1309,7 +1309,7 @@ namespace Agilent.TMFramework
 		///     acoth(d) = coth^(-1)(d) = atanh(1/x)</returns>
 		public static Complex Acoth(double d)
 		{
-			Complex temp = (Complex)0.0;
+			Complex temp = 0.0;
 			if (d == 0.0)
 			{
 				temp.Real = 0.0;
@@ -1332,7 +1332,7 @@ namespace Agilent.TMFramework
 		///     acoth(c) = coth^(-1)(c) = atanh(1/x)</returns>
 		public static Complex Acoth(Complex c)
 		{
-			return Atanh((Complex)1.0/c);
+			return Atanh(1.0/c);
 		}
 		#endregion
 
