@@ -1145,9 +1145,9 @@ namespace Agilent.TMFramework
 		/// <returns>The hyperbolic tangent of c.  That is, tanh(c) = (e^c - e^(-c))/(e^c + e^(-c)).</returns>
 		public static Complex Tanh(Complex c)
 		{
-			Complex ecPosReal = Exp(c);
-			Complex ec = Exp(-c);
-			return (ecPosReal - ec)/(ecPosReal + ec);
+			Complex expC = Exp(c);
+			Complex expMinusC = Exp(-c);
+			return (expC - expMinusC)/(expC + expMinusC);
 		}
 
 		/// <summary>
@@ -1241,10 +1241,10 @@ namespace Agilent.TMFramework
 			}
 			else
 			{
-				Complex tempDouble = new Complex(d);
-				Complex check = Acosh(tempDouble);
+				Complex acosharg = new Complex(d);
+				Complex check = Acosh(acosharg);
 				temp.Real = -check.Real;
-				temp.Imaginary = Acosh(tempDouble).Imaginary;
+				temp.Imaginary = Acosh(acosharg).Imaginary;
 			}
 			return temp;
 		}
