@@ -627,8 +627,7 @@ namespace Agilent.TMFramework
 		/// <returns>A double equal to cot(d).</returns>
 		public static double Cot(double d)
 		{
-			double cot = 1/Math.Tan(d);
-			return cot;
+			return 1/Math.Tan(d);
 		}
 
 		/// <summary>
@@ -639,8 +638,7 @@ namespace Agilent.TMFramework
 		/// <returns>A Complex equal to cot(c).</returns>
 		public static Complex Cot(Complex c)
 		{
-			Complex cot = 1/Tan(c);
-			return cot;
+			return 1/Tan(c);
 		}
 		#endregion
 
@@ -1167,9 +1165,7 @@ namespace Agilent.TMFramework
 		/// <returns>The hyperbolic cotangent of d.  That is, coth(d) = cosh(d)/sinh(d).</returns>
 		public static double Coth(double d)
 		{
-			double coth;
-			coth = Math.Cosh(d)/Math.Sinh(d);
-			return coth;
+			return Math.Cosh(d)/Math.Sinh(d);
 		}
 
 		/// <summary>
@@ -1179,9 +1175,7 @@ namespace Agilent.TMFramework
 		/// <returns>The hyperbolic cotangent of c.  That is, coth(c) = cosh(c)/sinh(c).</returns>
 		public static Complex Coth(Complex c)
 		{
-			Complex coth;
-			coth = Cosh(c)/Sinh(c);
-			return coth;
+			return Cosh(c)/Sinh(c);
 		}
 
 		/// <summary>
