@@ -83,8 +83,8 @@ namespace Agilent.TMFramework
 
         static Timing()
         {
-            Type hhTimeType = typeof(Timing);
-            Monitor.Enter(hhTimeType);
+            Type timingType = typeof(Timing);
+            Monitor.Enter(timingType);
             try
             {
                 if(QueryPerformanceFrequency(out s_freq) == 0)
@@ -98,7 +98,7 @@ namespace Agilent.TMFramework
             }
             finally
             {
-                Monitor.Exit(hhTimeType);
+                Monitor.Exit(timingType);
             }
 
         }
@@ -137,7 +137,7 @@ namespace Agilent.TMFramework
                 {
                     throw new NotSupportedException(ResMgr.GetString("TmgUtil_HiResNotSupported"));
                 }
-                return ((double)1.0/(double)s_freq);
+                return 1.0/s_freq;
             }
         }
 
@@ -204,7 +204,7 @@ namespace Agilent.TMFramework
                 throw new ArgumentOutOfRangeException(ResMgr.GetString("TmgUtil_StopCountLessThanStartCount"));
             }
             
-            return (double)(stopCounterValue-startCounterValue)/(double)s_freq;
+            return (double)(stopCounterValue-startCounterValue)/s_freq;
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace Agilent.TMFramework
             
 			if (microsecondsToDelay > s_uSecsSleepThreshold)
             {
-                int msToSleep = (int)((microsecondsToDelay-s_uSecsSleepThreshold)/(long)1000);
+                int msToSleep = (int)((microsecondsToDelay-s_uSecsSleepThreshold)/1000);
                 Thread.Sleep(msToSleep);
             }
 
