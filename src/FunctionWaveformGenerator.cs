@@ -320,12 +320,12 @@ namespace Agilent.TMFramework
         /// </summary>
         public double[] GenerateXData()
         {
-            double	TBP = TimeBetweenPoints;
+            double	timeBetweenPoints = TimeBetweenPoints;
             double[] result = new double[m_numberOfPoints];
 
             for (int index = 0; index < m_numberOfPoints; index++)
             {
-                result[index] = m_startTime + (index * TBP);
+                result[index] = m_startTime + (index * timeBetweenPoints);
             }
 
             return result;
@@ -351,7 +351,7 @@ namespace Agilent.TMFramework
             double[] result = new double[m_numberOfPoints];
 
             // Calculate the y-axis values.
-            double	TBP = TimeBetweenPoints;
+            double	timeBetweenPoints = TimeBetweenPoints;
 
             switch (m_functionType)
             {
@@ -360,7 +360,7 @@ namespace Agilent.TMFramework
                     for (int index = 0; index < m_numberOfPoints; index++)
                     {
                         // t = start time + index * time between data points (or simply Delta T).
-                        double time = m_startTime + index * TBP;
+                        double time = m_startTime + index * timeBetweenPoints;
                         double argument = (TWO_PI * m_frequency * time + m_phase) % TWO_PI;
                         result[index] = (m_amplitude * System.Math.Sin(argument)) + m_dcOffset;
                     }
@@ -371,7 +371,7 @@ namespace Agilent.TMFramework
                     for (int index = 0; index < m_numberOfPoints; index++)
                     {
                         // t = start time + index * time between data points (or simply Delta T).
-                        double time = m_startTime + index * TBP;
+                        double time = m_startTime + index * timeBetweenPoints;
                         double argument = (TWO_PI * m_frequency * time + m_phase) % TWO_PI;
                         result[index] = (m_amplitude * System.Math.Cos(argument)) + m_dcOffset;
                     }
@@ -386,7 +386,7 @@ namespace Agilent.TMFramework
                     for (int index = 0; index < m_numberOfPoints; index++)
                     {
                         // t = start time + index * time between data points (or simply Delta T).
-                        double time = m_startTime + index * TBP;
+                        double time = m_startTime + index * timeBetweenPoints;
                         double argument = (TWO_PI * m_frequency * time + m_phase) % TWO_PI;
                         
                         // y = amplitude * sign (sin ( TWO_PI * frequency * time + phase  ) )
@@ -414,7 +414,7 @@ namespace Agilent.TMFramework
                     for (int index = 0; index < m_numberOfPoints; index++)
                     {
                         // t = start time + index * time between data points (or simply Delta T).
-                        double time = m_startTime + index * TBP;
+                        double time = m_startTime + index * timeBetweenPoints;
                         double argument = (TWO_PI * m_frequency * time + m_phase) % TWO_PI;
                         if (argument < 0)
                         {
@@ -447,7 +447,7 @@ namespace Agilent.TMFramework
                     for (int index = 0; index < m_numberOfPoints; index++)
                     {
                         // t = start time + index * time between data points (or simply Delta T).
-                        double time = m_startTime + index * TBP;
+                        double time = m_startTime + index * timeBetweenPoints;
                         double argument = (TWO_PI * m_frequency * time + m_phase + System.Math.PI) % 
                             TWO_PI;
                         if (argument < 0)
@@ -468,7 +468,7 @@ namespace Agilent.TMFramework
                     for (int index = 0; index < m_numberOfPoints; index++)
                     {
                         // t = start time + index * time between data points (or simply Delta T).
-                        double time = m_startTime + index * TBP;
+                        double time = m_startTime + index * timeBetweenPoints;
                         double argument = (TWO_PI * m_frequency * time + m_phase + System.Math.PI) % 
                             TWO_PI;
                         if (argument < 0)
