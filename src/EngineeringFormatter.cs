@@ -463,8 +463,7 @@ namespace Agilent.TMFramework
 
 		private bool ExponentInSiRange(int exponent)
 		{
-			bool isInRange = ((exponent <= 24) && (exponent >= -24));
-			return isInRange;
+			return ((exponent <= 24) && (exponent >= -24));
 		}
 		
 	}
